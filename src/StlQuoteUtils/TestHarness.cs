@@ -1,0 +1,9 @@
+using System.Security;
+namespace StlQuoteUtils
+{
+	public class TestHarness
+	{
+		public void Test(){
+		}
+	}
+}
