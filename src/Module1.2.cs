@@ -1,10 +1,12 @@
 using System;
+using System.Globalization;
+using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 using NordeTo;
 
-using Vec3 = NordeTo.qa;
+using Vec3 = NordeTo.Vector3D;
 using PodVector = NordeTo.qe;
 using PointList = std.qb;
 using MeshVector = std.qc;
@@ -73,6 +75,14 @@ unsafe partial class Module1
         }
     }
 
+    /// <summary>
+    /// Raises a failed HRESULT as the exception that matches it.
+    /// </summary>
+    internal static void aoc(int hr)
+    {
+        Marshal.ThrowExceptionForHR(hr);
+    }
+
     internal static unsafe std._Iterator_base* IteratorBaseInit(std._Iterator_base* iterator)
     {
         *(int*)iterator = 0;
@@ -83,6 +93,13 @@ unsafe partial class Module1
     {
         // The message object is found at byte offset 12 inside logic_error.
         return byt((ErrorMessage*)((byte*)error + 12));
+    }
+
+    internal unsafe static sbyte* byt(ErrorMessage* message)
+    {
+        // The string keeps text shorter than 16 bytes in its buffer at 4, and the address of
+        // longer text in the word at 4; the capacity at 24 tells which.
+        return *(uint*)((byte*)message + 24) < 16u ? (sbyte*)message + 4 : (sbyte*)*(int*)((byte*)message + 4);
     }
 
     internal unsafe static float fabsf(float _X)
@@ -463,6 +480,47 @@ unsafe partial class Module1
         return auw(triangle) * (values[4] * values[1] + values[3] * values[0] + values[5] * values[2]) * 0.3333333333333333;
     }
 
+    /// <summary>
+    /// The cross product of the sides from the first point to the second and to the third. Its
+    /// length is twice the area, and it points to the side from which the points run
+    /// counter-clockwise.
+    /// </summary>
+    internal unsafe static void TriangleCross(Triangle* triangle, double* outCross)
+    {
+        double* values = (double*)triangle;
+        double ax = values[6] - values[3];
+        double ay = values[7] - values[4];
+        double az = values[8] - values[5];
+        double bx = values[9] - values[3];
+        double by = values[10] - values[4];
+        double bz = values[11] - values[5];
+        outCross[0] = ay * bz - az * by;
+        outCross[1] = az * bx - ax * bz;
+        outCross[2] = ax * by - ay * bx;
+    }
+
+    internal unsafe static double auw(Triangle* triangle)
+    {
+        double* cross = stackalloc double[3];
+        TriangleCross(triangle, cross);
+        return Math.Sqrt(cross[0] * cross[0] + cross[1] * cross[1] + cross[2] * cross[2]) * 0.5;
+    }
+
+    internal unsafe static void TriangleCalculateNormal(Triangle* triangle)
+    {
+        // The unit cross product. A degenerate triangle keeps a zero normal, so that its volume
+        // term is 0 and not NaN.
+        double* normal = (double*)triangle;
+        TriangleCross(triangle, normal);
+        double length = auw(triangle) * 2.0;
+        if (length > 0.0)
+        {
+            normal[0] = normal[0] / length;
+            normal[1] = normal[1] / length;
+            normal[2] = normal[2] / length;
+        }
+    }
+
     internal unsafe static void TriangleSet(Triangle* triangle, Triangle* inTriangle)
     {
         double* values = (double*)triangle;
@@ -490,6 +548,24 @@ unsafe partial class Module1
         values[2] = source[2];
         // Copies the three leading doubles, then the point list at byte 24 through bbc.
         bbc((PointList*)((byte*)polygon + 24), (PointList*)((byte*)inPolygon + 24));
+    }
+
+    internal unsafe static void bbc(PointList* target, PointList* source)
+    {
+        // Both lists keep begin, end and capacity as 32-bit words at +4, +8 and +12. The points
+        // are copied before the old storage is released, so a list copied onto itself keeps them.
+        int* to = (int*)((byte*)target + 4);
+        int* from = (int*)((byte*)source + 4);
+        int size = from[1] - from[0];
+        byte* memory = (byte*)@new((uint)size);
+        Buffer.MemoryCopy((void*)(uint)from[0], memory, size, size);
+        if (to[0] != 0)
+        {
+            delete((void*)(uint)to[0]);
+        }
+        to[0] = (int)memory;
+        to[1] = (int)memory + size;
+        to[2] = to[1];
     }
 
     internal unsafe static EdgeInfo* EdgeInfoCtor(EdgeInfo* edge, float x0, float y0, float z0, float x1, float y1, float z1, float xn, float yn, float zn)
@@ -561,6 +637,96 @@ unsafe partial class Module1
         int begin = *(int*)((byte*)collection + 4);
         int count = begin == 0 ? 0 : (*(int*)((byte*)collection + 8) - begin) / 40;
         return avh(collection, hashval, 0, count - 1);
+    }
+
+    /// <summary>
+    /// The first index in [lo, hi] of the sorted records whose key (float 9) is at least value,
+    /// or hi when none is.
+    /// </summary>
+    internal unsafe static int avg(EdgeInfoCollection* collection, float value, int lo, int hi)
+    {
+        int begin = *(int*)((byte*)collection + 4);
+        while (lo < hi)
+        {
+            int middle = lo + (hi - lo) / 2;
+            if (*(float*)(begin + middle * 40 + 36) < value)
+            {
+                lo = middle + 1;
+            }
+            else
+            {
+                hi = middle;
+            }
+        }
+        return lo;
+    }
+
+    /// <summary>
+    /// The last index in [lo, hi] of the sorted records whose key is at most value, or lo when
+    /// none is.
+    /// </summary>
+    internal unsafe static int avh(EdgeInfoCollection* collection, float value, int lo, int hi)
+    {
+        int begin = *(int*)((byte*)collection + 4);
+        while (lo < hi)
+        {
+            int middle = hi - (hi - lo) / 2;
+            if (*(float*)(begin + middle * 40 + 36) > value)
+            {
+                hi = middle - 1;
+            }
+            else
+            {
+                lo = middle;
+            }
+        }
+        return hi;
+    }
+
+    /// <summary>
+    /// Heap sort of the 40-byte records by the key that EdgeInfoLess compares, n log n for any
+    /// order of the edges.
+    /// </summary>
+    internal unsafe static void EdgeInfoCollectionSort(EdgeInfoCollection* collection)
+    {
+        int begin = *(int*)((byte*)collection + 4);
+        int count = begin == 0 ? 0 : (*(int*)((byte*)collection + 8) - begin) / 40;
+        EdgeInfo* spare = (EdgeInfo*)@new(40u);
+        for (int root = count / 2 - 1; root >= 0; root--)
+        {
+            EdgeInfoCtor(spare, (EdgeInfo*)(begin + root * 40));
+            EdgeInfoSiftDown(begin, root, count, spare);
+        }
+        // The largest record moves to the end, and the one it displaces sinks from the top.
+        for (int end = count - 1; end > 0; end--)
+        {
+            EdgeInfoCtor(spare, (EdgeInfo*)(begin + end * 40));
+            EdgeInfoCtor((EdgeInfo*)(begin + end * 40), (EdgeInfo*)begin);
+            EdgeInfoSiftDown(begin, 0, end, spare);
+        }
+        delete((void*)spare);
+    }
+
+    /// <summary>
+    /// Moves larger children up into the hole at root until inEdge fits there, among the first
+    /// count records.
+    /// </summary>
+    internal unsafe static void EdgeInfoSiftDown(int begin, int root, int count, EdgeInfo* inEdge)
+    {
+        for (int child = root * 2 + 1; child < count; child = root * 2 + 1)
+        {
+            if (child + 1 < count && EdgeInfoLess((EdgeInfo*)(begin + child * 40), (EdgeInfo*)(begin + child * 40 + 40)))
+            {
+                child = child + 1;
+            }
+            if (!EdgeInfoLess(inEdge, (EdgeInfo*)(begin + child * 40)))
+            {
+                break;
+            }
+            EdgeInfoCtor((EdgeInfo*)(begin + root * 40), (EdgeInfo*)(begin + child * 40));
+            root = child;
+        }
+        EdgeInfoCtor((EdgeInfo*)(begin + root * 40), inEdge);
     }
 
     /// <summary>
@@ -639,6 +805,44 @@ unsafe partial class Module1
     internal unsafe static MeshIndexVector* MeshFacets(Mesh* mesh)
     {
         return (MeshIndexVector*)((byte*)mesh + 136);
+    }
+
+    internal unsafe static Mesh* MeshCtor(Mesh* mesh)
+    {
+        // All three vectors start empty: zero begin, end and capacity.
+        int* words = (int*)mesh;
+        for (int index = 0; index < 38; index++)
+        {
+            words[index] = 0;
+        }
+        SphereCtor(MeshBoundingSphere(mesh));
+        BoxCtor(MeshBoundingBox(mesh));
+        return mesh;
+    }
+
+    internal unsafe static void DestroyMesh(Mesh* mesh)
+    {
+        PodVectorDtor((PodVector*)MeshPoints(mesh));
+        PodVectorDtor((PodVector*)MeshNormals(mesh));
+        PodVectorDtor((PodVector*)MeshFacets(mesh));
+    }
+
+    internal unsafe static int MeshFacetCount(Mesh* mesh)
+    {
+        int* storage = (int*)((byte*)MeshFacets(mesh) + 4);
+        return (storage[1] - storage[0]) / 12;
+    }
+
+    /// <summary>
+    /// Fills outFacet with facet index: its normal (24 bytes a facet in the normals) and the
+    /// points that its 12-byte record of three point indices names.
+    /// </summary>
+    internal unsafe static void MeshGetFacet(Mesh* mesh, int index, Triangle* outFacet)
+    {
+        int* indices = (int*)(*(int*)((byte*)MeshFacets(mesh) + 4) + index * 12);
+        int points = *(int*)((byte*)MeshPoints(mesh) + 4);
+        TriangleSetNormal(outFacet, (Vec3*)(*(int*)((byte*)MeshNormals(mesh) + 4) + index * 24));
+        TriangleSetPoints(outFacet, (Vec3*)(points + indices[0] * 24), (Vec3*)(points + indices[1] * 24), (Vec3*)(points + indices[2] * 24));
     }
 
     internal unsafe static EdgeInfoCollection* EdgeInfoCollectionCtor(EdgeInfoCollection* collection)
@@ -724,6 +928,169 @@ unsafe partial class Module1
     }
 
     /// <summary>
+    /// Adds a facet to the mesh whose address is at 0: its normal, its three points and a record
+    /// of their indices. With the flag at byte 6 (inCalculateNormals) the normal comes from the
+    /// points instead of the file. The facet count at 44 grows by one.
+    /// </summary>
+    internal unsafe static void STLFileIOAddFacet(STLFileIO* stlFile, Triangle* facet)
+    {
+        if (*((byte*)stlFile + 6) != 0)
+        {
+            TriangleCalculateNormal(facet);
+        }
+        Mesh* mesh = (Mesh*)*(int*)stlFile;
+        int* storage = (int*)((byte*)MeshPoints(mesh) + 4);
+        int point = (storage[1] - storage[0]) / 24;
+        int* indices = stackalloc int[3];
+        indices[0] = point;
+        indices[1] = point + 1;
+        indices[2] = point + 2;
+        PodVectorAppend((PodVector*)MeshNormals(mesh), facet, 24);
+        PodVectorAppend((PodVector*)MeshPoints(mesh), TrianglePoints(facet), 72);
+        PodVectorAppend((PodVector*)MeshFacets(mesh), indices, 12);
+        *(int*)((byte*)stlFile + 44) = *(int*)((byte*)stlFile + 44) + 1;
+    }
+
+    /// <summary>
+    /// Reads an ASCII STL file: "solid name", then per facet "facet normal nx ny nz", "outer
+    /// loop", three "vertex x y z", "endloop" and "endfacet", then "endsolid". Numbers are in the
+    /// invariant culture. Anything else returns false.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool awf(STLFileIO* stlFile, sbyte* inFileName)
+    {
+        string path = Marshal.PtrToStringAnsi((IntPtr)inFileName);
+        if (!File.Exists(path))
+        {
+            return false;
+        }
+        string text = File.ReadAllText(path);
+        int lineEnd = text.IndexOf('\n');
+        if (lineEnd < 0 || !text.StartsWith("solid", StringComparison.Ordinal))
+        {
+            return false;
+        }
+        string[] words = text.Substring(lineEnd + 1).Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+        Triangle* facet = (Triangle*)@new(96u);
+        double* values = (double*)facet;
+        bool result = true;
+        int at = 0;
+        while (result && at < words.Length && words[at] == "facet")
+        {
+            // A facet is 21 words.
+            result = at + 21 <= words.Length && words[at + 1] == "normal" && words[at + 5] == "outer" && words[at + 6] == "loop"
+                && words[at + 7] == "vertex" && words[at + 11] == "vertex" && words[at + 15] == "vertex"
+                && words[at + 19] == "endloop" && words[at + 20] == "endfacet";
+            for (int index = 0; result && index < 12; index++)
+            {
+                // The normal stands in words 2-4, the vertices in words 8-10, 12-14 and 16-18.
+                int word = at + index % 3 + (index < 3 ? 2 : 4 + index / 3 * 4);
+                result = double.TryParse(words[word], NumberStyles.Float, CultureInfo.InvariantCulture, out values[index]);
+            }
+            if (result)
+            {
+                STLFileIOAddFacet(stlFile, facet);
+                at = at + 21;
+            }
+        }
+        delete((void*)facet);
+        return result && at < words.Length && words[at] == "endsolid";
+    }
+
+    /// <summary>
+    /// Reads a binary STL file: an 80-byte header, a uint32 facet count, then 50 bytes a facet
+    /// (normal and three points as float32, and a uint16 attribute). A length other than
+    /// 84 + 50 x count returns false.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool awe(STLFileIO* stlFile, sbyte* inFileName)
+    {
+        string path = Marshal.PtrToStringAnsi((IntPtr)inFileName);
+        if (!File.Exists(path))
+        {
+            return false;
+        }
+        byte[] data = File.ReadAllBytes(path);
+        if (data.Length < 84 || data.Length != 84L + 50L * BitConverter.ToUInt32(data, 80))
+        {
+            return false;
+        }
+        Triangle* facet = (Triangle*)@new(96u);
+        double* values = (double*)facet;
+        fixed (byte* bytes = data)
+        {
+            for (int at = 84; at < data.Length; at = at + 50)
+            {
+                for (int index = 0; index < 12; index++)
+                {
+                    values[index] = *(float*)(bytes + at + index * 4);
+                }
+                STLFileIOAddFacet(stlFile, facet);
+            }
+        }
+        delete((void*)facet);
+        return true;
+    }
+
+    /// <summary>
+    /// Writes the mesh as binary STL in the form awe reads, with a zero header and attributes.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool awh(STLFileIO* stlFile, sbyte* inFileName)
+    {
+        Mesh* mesh = (Mesh*)*(int*)stlFile;
+        int count = MeshFacetCount(mesh);
+        Triangle* facet = (Triangle*)@new(96u);
+        using (BinaryWriter writer = new BinaryWriter(File.Create(Marshal.PtrToStringAnsi((IntPtr)inFileName))))
+        {
+            writer.Write(new byte[80]);
+            writer.Write((uint)count);
+            for (int index = 0; index < count; index++)
+            {
+                MeshGetFacet(mesh, index, facet);
+                for (int value = 0; value < 12; value++)
+                {
+                    writer.Write((float)((double*)facet)[value]);
+                }
+                writer.Write((ushort)0);
+            }
+        }
+        delete((void*)facet);
+        return true;
+    }
+
+    /// <summary>
+    /// Writes the mesh as ASCII STL in the form awf reads.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool awi(STLFileIO* stlFile, sbyte* inFileName)
+    {
+        Mesh* mesh = (Mesh*)*(int*)stlFile;
+        int count = MeshFacetCount(mesh);
+        Triangle* facet = (Triangle*)@new(96u);
+        double* values = (double*)facet;
+        using (StreamWriter writer = new StreamWriter(Marshal.PtrToStringAnsi((IntPtr)inFileName)))
+        {
+            writer.WriteLine("solid mesh");
+            for (int index = 0; index < count; index++)
+            {
+                MeshGetFacet(mesh, index, facet);
+                writer.WriteLine(string.Format(CultureInfo.InvariantCulture, "facet normal {0:R} {1:R} {2:R}", values[0], values[1], values[2]));
+                writer.WriteLine("outer loop");
+                for (int point = 3; point < 12; point = point + 3)
+                {
+                    writer.WriteLine(string.Format(CultureInfo.InvariantCulture, "vertex {0:R} {1:R} {2:R}", values[point], values[point + 1], values[point + 2]));
+                }
+                writer.WriteLine("endloop");
+                writer.WriteLine("endfacet");
+            }
+            writer.WriteLine("endsolid mesh");
+        }
+        delete((void*)facet);
+        return true;
+    }
+
+    /// <summary>
     /// The flag at 264 stays 0 until set elsewhere; while it is 0 the destructor leaves the file
     /// named at offset 4 alone.
     /// </summary>
@@ -755,6 +1122,31 @@ unsafe partial class Module1
         storage[0] = 0;
         storage[1] = 0;
         storage[2] = 0;
+    }
+
+    /// <summary>
+    /// Copies size bytes from item to the end of the vector. Full storage is replaced by a block
+    /// from @new of twice the size, so appending stays linear overall.
+    /// </summary>
+    internal unsafe static void PodVectorAppend(PodVector* vector, void* item, int size)
+    {
+        int* storage = (int*)((byte*)vector + 4);
+        if (storage[2] - storage[1] < size)
+        {
+            int used = storage[1] - storage[0];
+            int capacity = used == 0 ? size * 16 : used * 2;
+            byte* memory = (byte*)@new((uint)capacity);
+            if (storage[0] != 0)
+            {
+                Buffer.MemoryCopy((void*)(uint)storage[0], memory, capacity, used);
+                delete((void*)(uint)storage[0]);
+            }
+            storage[0] = (int)memory;
+            storage[1] = (int)memory + used;
+            storage[2] = (int)memory + capacity;
+        }
+        Buffer.MemoryCopy(item, (void*)(uint)storage[1], size, size);
+        storage[1] = storage[1] + size;
     }
 
     internal unsafe static uint GLTexture2DID(GLTexture2D* texture)

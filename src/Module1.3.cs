@@ -120,6 +120,21 @@ partial class Module1
 	}
 
 	/// <summary>
+	/// Sends the material's ambient, diffuse, specular and emission blocks (offsets 80, 96, 112
+	/// and 128) and its shininess (144) to GL, for the front faces, or for both sides when
+	/// inBothSides is set.
+	/// </summary>
+	internal unsafe static void ApplyMaterial(GLMaterialProperties* material, [MarshalAs(UnmanagedType.U1)] bool inBothSides)
+	{
+		uint face = inBothSides ? 1032U : 1028U;
+		glMaterialfv(face, 4608, (float*)((nint)material + 80));
+		glMaterialfv(face, 4609, (float*)((nint)material + 96));
+		glMaterialfv(face, 4610, (float*)((nint)material + 112));
+		glMaterialfv(face, 5632, (float*)((nint)material + 128));
+		glMaterialf(face, 5633, *(float*)((nint)material + 144));
+	}
+
+	/// <summary>
 	/// A weighted sum of the six endpoint coordinates. ComputeSecondaryHash uses the same weights
 	/// but gives them to different coordinates.
 	/// </summary>
@@ -133,6 +148,25 @@ partial class Module1
 	{
 		double result = *(float*)((nint)p + 4) * 5192d + *(float*)p * 3141d + *(float*)((nint)p + 8) * 6926d + *(float*)((nint)p + 12) * 3191d + *(float*)((nint)p + 16) * 2614d + *(float*)((nint)p + 20) * 1415d;
 		return result;
+	}
+
+	/// <summary>
+	/// Among the boundary's entries (address at offset 8, count at 4, 36 bytes each), the one
+	/// whose primary hash equals this entry's secondary hash: its reversed twin. Null when there
+	/// is none.
+	/// </summary>
+	internal unsafe static OpenGLPlanarBoundaryEntry* FindMatchingEntry(OpenGLPlanarBoundary* boundary, OpenGLPlanarBoundaryEntry* entry)
+	{
+		double hash = ComputeSecondaryHash(boundary, entry);
+		for (int index = 0; index < *(int*)((nint)boundary + 4); index++)
+		{
+			OpenGLPlanarBoundaryEntry* candidate = (OpenGLPlanarBoundaryEntry*)(*(int*)((nint)boundary + 8) + index * 36);
+			if (ComputePrimaryHash(boundary, candidate) == hash)
+			{
+				return candidate;
+			}
+		}
+		return null;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -173,7 +207,7 @@ partial class Module1
 		uint entries = (uint)(*(int*)((nint)boundary + 8));
 		if (entries != 0U)
 		{
-			FreeMemory(entries);
+			delete((void*)entries);
 		}
 		*(int*)boundary = max;
 		*(int*)((nint)boundary + 4) = 0;
@@ -189,8 +223,23 @@ partial class Module1
 		{
 			size = uint.MaxValue;
 		}
-		*(int*)((nint)boundary + 8) = AllocateMemory(size);
+		*(int*)((nint)boundary + 8) = (int)@new(size);
 		InitializeEntryList((std.EntryListHeader*)((nint)boundary + 12));
+	}
+
+	internal unsafe static void InitializeEntryList(std.EntryListHeader* list)
+	{
+		// The list keeps begin, end and capacity as 32-bit words at +4, +8 and +12, as the vectors
+		// do. Zero in all three is empty.
+		int* storage = (int*)((nint)list + 4);
+		storage[0] = 0;
+		storage[1] = 0;
+		storage[2] = 0;
+	}
+
+	internal unsafe static void DestroyEntryList(std.PlanarEntryList* list)
+	{
+		PodVectorDtor((NordeTo.qe*)list);
 	}
 
 	internal unsafe static void DrawBoundaryEdges(OpenGLPlanarBoundary* boundary)
@@ -265,6 +314,21 @@ partial class Module1
 		// The box is stored as the min corner at offset 312, with the max corner 24 bytes later at
 		// 336. The green colour and line width 3 remain set after return.
 		DrawWireBox(scene, (NordeTo.Vector3D*)((nint)scene + 312), (NordeTo.Vector3D*)((nint)scene + 336));
+	}
+
+	internal unsafe static double GetX(NordeTo.Vector3D* point)
+	{
+		return *(double*)point;
+	}
+
+	internal unsafe static double GetY(NordeTo.Vector3D* point)
+	{
+		return *(double*)((nint)point + 8);
+	}
+
+	internal unsafe static double GetZ(NordeTo.Vector3D* point)
+	{
+		return *(double*)((nint)point + 16);
 	}
 
 	/// <summary>
@@ -425,6 +489,22 @@ partial class Module1
 		SetProjection(view, (double)inWidth, (double)inHeight);
 	}
 
+	/// <summary>
+	/// An orthographic projection that holds the scene's bounding sphere, widened to the view's
+	/// aspect. A height of 0 counts as 1, so nothing is divided by it.
+	/// </summary>
+	internal unsafe static void SetProjection(COpenGLView* view, double inWidth, double inHeight)
+	{
+		NordeTo.Sphere* sphere = GetBoundingSphere(GetScene(view));
+		double* center = (double*)sphere;
+		double radius = SphereRadius(sphere);
+		double aspect = inWidth / (inHeight == 0 ? 1 : inHeight);
+		glMatrixMode(5889);
+		glLoadIdentity();
+		glOrtho(center[0] - radius * aspect, center[0] + radius * aspect, center[1] - radius, center[1] + radius, -center[2] - radius * 2, -center[2] + radius * 2);
+		glMatrixMode(5888);
+	}
+
 	internal unsafe static void DrawAxisIndicator(COpenGLView* view)
 	{
 		// GL_ENABLE_BIT saves only enable flags. Depth test and lighting come back on pop, but the
@@ -518,7 +598,7 @@ partial class Module1
 		// so the next call starts the spin again.
 		if (*(byte*)((nint)view + 412) != 0)
 		{
-			KillTimer(*(int*)((nint)view + 4), (uint)(*(int*)((nint)view + 736)));
+			KillTimer((HWND__*)*(int*)((nint)view + 4), (uint)(*(int*)((nint)view + 736)));
 			*(int*)((nint)view + 736) = 0;
 			*(sbyte*)((nint)view + 412) = 0;
 			result = 0;
@@ -563,6 +643,14 @@ partial class Module1
 		return result;
 	}
 
+	internal unsafe static void ResetView(COpenGLView* view)
+	{
+		// The spin angle and progress go back to 0, and the window repaints.
+		*(float*)((nint)view + 728) = 0;
+		*(float*)((nint)view + 732) = 0;
+		InvalidateRect((HWND__*)*(int*)((nint)view + 4), null, 1);
+	}
+
 	/// <summary>
 	/// Only timer id 1 drives the spin; other timers pass through untouched.
 	/// </summary>
@@ -578,8 +666,8 @@ partial class Module1
 			*(float*)((nint)view + 728) = *(float*)((nint)view + 732) * 360;
 			// The angle was set from progress just above, so this repaint shows it. UpdateWindow
 			// paints at once rather than waiting for WM_PAINT.
-			InvalidateRect(*(int*)((nint)view + 4), 0, 1);
-			UpdateWindow(*(int*)((nint)view + 4));
+			InvalidateRect((HWND__*)*(int*)((nint)view + 4), null, 1);
+			UpdateWindow((HWND__*)*(int*)((nint)view + 4));
 			// Progress grows by 1/30 per tick, so a turn takes about 30 ticks, roughly 2.25 s at
 			// 75 ms.
 			float progress = *(float*)((nint)view + 732) + 0.033333335f;
@@ -593,6 +681,12 @@ partial class Module1
 			result = 0;
 		}
 		return result;
+	}
+
+	internal unsafe static void FreeThunkMemory(uint memory)
+	{
+		// Thunk memory is a block from @new, kept as a 32-bit word.
+		delete((void*)memory);
 	}
 
 	internal unsafe static void ReleaseChildThunk(ChildWindow* window)
@@ -660,12 +754,35 @@ partial class Module1
 		return str;
 	}
 
+	internal unsafe static void CopyString(ATL.StringBase* str, ATL.StringBase* strSrc)
+	{
+		AssignString((ATL.StringValue*)str, GetBuffer(strSrc));
+	}
+
+	/// <summary>
+	/// The string keeps its text's address in the 32-bit word at 0. The new text and a terminator
+	/// go into a block from @new, and the old block is released after the copy, so a string can
+	/// be set from its own text.
+	/// </summary>
+	internal unsafe static void SetString(ATL.StringBase* str, sbyte* pszSrc, int nLength)
+	{
+		sbyte* text = (sbyte*)@new((uint)nLength + 1U);
+		Buffer.MemoryCopy(pszSrc, text, nLength, nLength);
+		text[nLength] = 0;
+		uint old = (uint)*(int*)str;
+		*(int*)str = (int)text;
+		if (old != 0U)
+		{
+			delete((void*)old);
+		}
+	}
+
 	internal unsafe static int FindLastChar(ATL.StringValue* str, sbyte ch)
 	{
 		// The char is widened through byte so values from 0x80 up are not sign-extended. The
 		// result is a byte offset from the buffer start, e.g. 3 for '/' in "a/b/c", or -1 if
 		// absent.
-		sbyte* ptr = (sbyte*)_mbsrchr(*(int*)str, (byte)ch);
+		sbyte* ptr = (sbyte*)_mbsrchr((byte*)*(int*)str, (byte)ch);
 		nint position;
 		if (ptr == null)
 		{

@@ -49,11 +49,11 @@ internal partial class Module1
     internal static unsafe void ReleaseThunk(ATL.ThunkHolder* holder)
     {
         ATL.CWndProcThunk* thunk = (ATL.CWndProcThunk*)((byte*)holder + 8);
-        // A zero value at offset 12 of the thunk means there is nothing to pass to byz.
+        // A zero value at offset 12 of the thunk means there is nothing to pass to FreeThunkMemory.
         uint code = (uint)(*(int*)((byte*)thunk + 12));
         if (code != 0u)
         {
-            byz((void*)code);
+            FreeThunkMemory(code);
         }
     }
 
@@ -268,6 +268,101 @@ internal partial class Module1
         *(double*)((byte*)vertex + 8) = *(double*)((byte*)analysis + 40);
         *(double*)((byte*)vertex + 16) = *(double*)((byte*)analysis + 48);
         return vertex;
+    }
+
+    internal static unsafe ModelAnalysis* byd(ModelAnalysis* analysis)
+    {
+        // All 88 bytes start at zero: no mesh at 0, and no area, volume or unmatched edges.
+        int* words = (int*)analysis;
+        for (int index = 0; index < 22; index++)
+        {
+            words[index] = 0;
+        }
+        return analysis;
+    }
+
+    internal static unsafe void bys(std.StdBaseObject* analysis)
+    {
+        // Releases the mesh whose address the analysis keeps at 0.
+        uint mesh = *(uint*)analysis;
+        if (mesh != 0u)
+        {
+            DeleteMesh((NordeTo.Mesh*)mesh, 1u);
+        }
+        *(int*)analysis = 0;
+    }
+
+    /// <summary>
+    /// Reads the STL file into a new mesh, replacing any earlier one, and fills in the area, the
+    /// volume and, when asked, the unmatched edges. Returns 2 for a binary file, 1 for an ASCII
+    /// one, and 0, with every result 0, when the file was not read as STL.
+    /// </summary>
+    internal static unsafe int ModelAnalysisAnalyze(ModelAnalysis* analysis, sbyte* inFileName, [MarshalAs(UnmanagedType.U1)] bool inFindUnmatchedEdges)
+    {
+        bys((std.StdBaseObject*)analysis);
+        byd(analysis);
+        NordeTo.Mesh* mesh = MeshCtor((NordeTo.Mesh*)@new(152u));
+        *(int*)analysis = (int)mesh;
+        // The volume needs true normals, so they are calculated from the points.
+        STLFileIO* stlFile = STLFileIOCtor((STLFileIO*)@new(48u), mesh, false, true);
+        int fileType = STLFileIORead(stlFile, inFileName) ? (HasFlag(stlFile) ? 2 : 1) : 0;
+        int count = fileType == 0 ? 0 : GetFacetCount(stlFile);
+        STLFileIODtor(stlFile);
+        delete((void*)stlFile);
+        NordeTo.Triangle* facet = (NordeTo.Triangle*)@new(96u);
+        double area = 0.0;
+        double volume = 0.0;
+        for (int index = 0; index < count; index++)
+        {
+            MeshGetFacet(mesh, index, facet);
+            area = area + auw(facet);
+            volume = volume + TriangleVolume(facet);
+        }
+        *(double*)((byte*)analysis + 56) = area;
+        *(double*)((byte*)analysis + 64) = volume;
+        if (inFindUnmatchedEdges && count > 0)
+        {
+            *(int*)((byte*)analysis + 76) = CountUnmatchedEdges(mesh, count, facet);
+        }
+        delete((void*)facet);
+        return fileType;
+    }
+
+    /// <summary>
+    /// Every facet gives its three directed edges, with its normal. Sorted by their key, an edge
+    /// for which FindMatchingEdge finds no reversed twin within 0.001 is unmatched.
+    /// </summary>
+    internal static unsafe int CountUnmatchedEdges(NordeTo.Mesh* mesh, int count, NordeTo.Triangle* facet)
+    {
+        EdgeInfoCollection* edges = EdgeInfoCollectionCtor((EdgeInfoCollection*)@new(16u));
+        EdgeInfo* edge = (EdgeInfo*)@new(40u);
+        double* values = (double*)facet;
+        for (int index = 0; index < count; index++)
+        {
+            MeshGetFacet(mesh, index, facet);
+            for (int side = 0; side < 3; side++)
+            {
+                // The points are doubles 3-11; an edge runs from one point to the next.
+                double* start = values + 3 + side * 3;
+                double* end = values + 3 + (side + 1) % 3 * 3;
+                EdgeInfoCtor(edge, (float)start[0], (float)start[1], (float)start[2], (float)end[0], (float)end[1], (float)end[2], (float)values[0], (float)values[1], (float)values[2]);
+                PodVectorAppend((NordeTo.qe*)edges, edge, 40);
+            }
+        }
+        EdgeInfoCollectionSort(edges);
+        int begin = *(int*)((byte*)edges + 4);
+        int unmatched = 0;
+        for (int index = 0; index < count * 3; index++)
+        {
+            if (FindMatchingEdge(edges, (EdgeInfo*)(begin + index * 40), 0.001f) == null)
+            {
+                unmatched = unmatched + 1;
+            }
+        }
+        EdgeInfoCollectionDtor(edges);
+        delete((void*)edges);
+        delete((void*)edge);
+        return unmatched;
     }
 
     internal static unsafe double GetArea(ModelAnalysis* analysis)

@@ -1,3 +1,4 @@
+using std;
 #pragma warning disable 626
 internal partial class Module1
 {
@@ -53,7 +54,7 @@ internal partial class Module1
     /// The low byte of the low word is the major version and the next byte the minor version. A low
     /// word of 0x0105 reads as 5.1.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetVersion", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern uint GetVersion();
@@ -63,7 +64,7 @@ internal partial class Module1
     /// of at least 4. A source that does not fit is not truncated: the call fails and returns
     /// nonzero.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "wcscpy_s", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int wcscpy_s(char* p0, uint p1, char* p2);
@@ -97,7 +98,7 @@ internal partial class Module1
     /// <summary>
     /// Compares without regard to case; the result is negative, zero or positive.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "lstrcmpiW", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int lstrcmpiW(char* p0, char* p1);
@@ -106,7 +107,7 @@ internal partial class Module1
     /// p0 must come from the BSTR allocator, such as SysAllocStringByteLen. A null p0 is accepted
     /// and does nothing.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("oleaut32.dll", EntryPoint = "SysFreeString", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void SysFreeString(char* p0);
@@ -115,7 +116,7 @@ internal partial class Module1
     /// Counts bytes, not characters, and excludes the terminator. A BSTR holding three UTF-16
     /// characters returns 6.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("oleaut32.dll", EntryPoint = "SysStringByteLen", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint SysStringByteLen(char* p0);
@@ -123,7 +124,7 @@ internal partial class Module1
     /// <summary>
     /// Raises a C++ exception and does not return to the caller.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "_CxxThrowException", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
@@ -132,12 +133,12 @@ internal partial class Module1
     /// Converts in place and returns p0. If the high bits of the pointer are zero, the low part is
     /// treated as a single character and the converted character is returned instead.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "CharUpperA", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* CharUpperA(sbyte* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "delete", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void delete(void* p0);
@@ -145,7 +146,7 @@ internal partial class Module1
     /// <summary>
     /// The ANSI counterpart of lstrcmpiW, with the same sign convention.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "lstrcmpiA", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int lstrcmpiA(sbyte* p0, sbyte* p1);
@@ -153,7 +154,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the previous value. p0 must be 32-bit aligned for the exchange to be atomic.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "InterlockedExchange", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int InterlockedExchange(int* p0, int p1);
@@ -161,7 +162,7 @@ internal partial class Module1
     /// <summary>
     /// Converts in place and returns p0, with the same single-character rule as CharUpperA.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "CharLowerW", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe char* CharLowerW(char* p0);
@@ -169,7 +170,7 @@ internal partial class Module1
     /// <summary>
     /// p4 must have room for p3 entries, one per input character.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetStringTypeExA", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int GetStringTypeExA(uint p0, uint p1, sbyte* p2, int p3, ushort* p4);
@@ -177,7 +178,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the length without the terminator, and 0 for a null p0.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "lstrlenW", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int lstrlenW(char* p0);
@@ -186,7 +187,7 @@ internal partial class Module1
     /// With p5 = 0 the call writes nothing and returns the needed size in characters. With p3 = -1
     /// the count includes the terminator, so "abc" returns 4.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "MultiByteToWideChar", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, char* p4, int p5);
@@ -196,7 +197,7 @@ internal partial class Module1
     /// needed size with the terminator. Returns 0 when the variable is absent. For a value of three
     /// characters, p2 = 2 returns 4, and p2 = 4 returns 3.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetEnvironmentVariableA", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint GetEnvironmentVariableA(sbyte* p0, sbyte* p1, uint p2);
@@ -204,7 +205,7 @@ internal partial class Module1
     /// <summary>
     /// Releases blocks from NewArray only.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "??_V@YAXPAX@Z", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DeleteArray(void* p0);
@@ -212,7 +213,7 @@ internal partial class Module1
     /// <summary>
     /// Wide form of GetStringTypeExA; p4 needs p3 entries.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetStringTypeExW", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int GetStringTypeExW(uint p0, uint p1, char* p2, int p3, ushort* p4);
@@ -220,7 +221,7 @@ internal partial class Module1
     /// <summary>
     /// In place, with the same single-character rule as CharUpperA.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "CharLowerA", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* CharLowerA(sbyte* p0);
@@ -229,7 +230,7 @@ internal partial class Module1
     /// With p5 = 0 the call returns the needed size in bytes. p6 and p7 must be null for the UTF-8
     /// code page, or the call fails.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "WideCharToMultiByte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
@@ -237,7 +238,7 @@ internal partial class Module1
     /// <summary>
     /// In place, with the same single-character rule as CharUpperA.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "CharUpperW", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe char* CharUpperW(char* p0);
@@ -246,7 +247,7 @@ internal partial class Module1
     /// Copies p1 bytes and adds a terminator. With a null p0 the contents are left unset. The
     /// result must go to SysFreeString.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("oleaut32.dll", EntryPoint = "SysAllocStringByteLen", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe char* SysAllocStringByteLen(sbyte* p0, uint p1);
@@ -255,7 +256,7 @@ internal partial class Module1
     /// Used after recovering from a stack overflow, to restore the guard page before the stack is
     /// used again. Returns nonzero on success.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "_resetstkoflw", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern int _resetstkoflw();
@@ -264,7 +265,7 @@ internal partial class Module1
     /// p0 is the destination and is cleared before the copy, so it must already hold an initialized
     /// variant.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("oleaut32.dll", EntryPoint = "VariantCopy", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
@@ -272,7 +273,7 @@ internal partial class Module1
     /// <summary>
     /// Sizes are 32-bit. Returns null when the block cannot be allocated.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "malloc", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* malloc(uint p0);
@@ -280,7 +281,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes the block. If p0 times p1 overflows 32 bits, the call returns null.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "calloc", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* calloc(uint p0, uint p1);
@@ -289,7 +290,7 @@ internal partial class Module1
     /// Returns a pseudo handle that needs no CloseHandle and means the current process only where
     /// it is used. It is meant as a process argument to calls such as DuplicateHandle.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetCurrentProcess", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* GetCurrentProcess();
@@ -297,7 +298,7 @@ internal partial class Module1
     /// <summary>
     /// Accepts null. Frees blocks from malloc, calloc and _recalloc only.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "free", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void free(void* p0);
@@ -305,7 +306,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the new value, so a result of 0 means this call took the count to zero.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "InterlockedDecrement", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int InterlockedDecrement(int* p0);
@@ -313,7 +314,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the new value after the increment.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "InterlockedIncrement", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int InterlockedIncrement(int* p0);
@@ -321,7 +322,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the length without the terminator, and 0 for a null p0.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "lstrlenA", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int lstrlenA(sbyte* p0);
@@ -329,7 +330,7 @@ internal partial class Module1
     /// <summary>
     /// Wide form of GetEnvironmentVariableA, with the same return rules, counted in characters.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetEnvironmentVariableW", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint GetEnvironmentVariableW(char* p0, char* p1, uint p2);
@@ -339,7 +340,7 @@ internal partial class Module1
     /// p1 is the source. The returned pointer is p0. Each object built here needs exactly one
     /// DestroyString.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "??0?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QAE@ABV01@@Z", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe StdBaseObject* ConstructString(StdBaseObject* p0, StdBaseObject* p1);
@@ -347,7 +348,7 @@ internal partial class Module1
     /// <summary>
     /// p0 is the object pointer; call this once per constructed object.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "??1?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QAE@XZ", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyString(StdBaseObject* p0);
@@ -356,7 +357,7 @@ internal partial class Module1
     /// Returns a pointer into the object p0. It is valid only until that object is changed or
     /// destroyed.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "?c_str@?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QBEPBDXZ", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* GetStringData(StdBaseObject* p0);
@@ -364,7 +365,7 @@ internal partial class Module1
     /// <summary>
     /// ThisCall: p0 is the target and p1 the source, and the target is returned.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "??4?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QAEAAV01@ABV01@@Z", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe AssignableBlockA* AssignBlock(AssignableBlockA* p0, AssignableBlockA* p1);
@@ -372,7 +373,7 @@ internal partial class Module1
     /// <summary>
     /// p0 is the storage being built and p1 a null-terminated source.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "??0?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QAE@PBD@Z", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe StdBaseObject* ConstructString(StdBaseObject* p0, sbyte* p1);
@@ -380,7 +381,7 @@ internal partial class Module1
     /// <summary>
     /// The returned text belongs to the object p0 and lives only as long as it.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "?what@exception@std@@UBEPBDXZ", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* GetExceptionMessage(std.exception* p0);
@@ -389,7 +390,7 @@ internal partial class Module1
     /// p1 is the buffer size including the terminator. If the output does not fit, the call fails
     /// instead of truncating.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "vsprintf_s", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int vsprintf_s(sbyte* p0, uint p1, sbyte* p2, sbyte* p3);
@@ -398,7 +399,7 @@ internal partial class Module1
     /// Returns the formatted length without the terminator, so the buffer for vsprintf_s needs one
     /// more. Formatting 123 with "%d" returns 3, so the buffer needs 4.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "_vscprintf", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int _vscprintf(sbyte* p0, sbyte* p1);
@@ -407,7 +408,7 @@ internal partial class Module1
     /// Returns the previous value. Since 0 can be a valid previous value, failure is only certain
     /// if the last error was cleared before the call and is nonzero after it.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetWindowLongA", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int SetWindowLongA(HWND__* p0, int p1, int p2);
@@ -415,7 +416,7 @@ internal partial class Module1
     /// <summary>
     /// p1 takes the negative system indexes or a byte offset into the window's extra bytes.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "GetWindowLongA", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int GetWindowLongA(HWND__* p0, int p1);
@@ -557,7 +558,7 @@ internal partial class Module1
     /// <summary>
     /// abs of int.MinValue cannot be represented and comes back as int.MinValue, still negative.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "abs", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern int abs(int p0);
@@ -641,7 +642,7 @@ internal partial class Module1
     /// <summary>
     /// ThisCall copy construction: p0 is the new object and p1 the source.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "??0exception@std@@QAE@ABV01@@Z", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe std.exception* ConstructException(std.exception* p0, std.exception* p1);
@@ -697,7 +698,7 @@ internal partial class Module1
     /// <summary>
     /// A null p1 validates the whole client area and removes any pending paint.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "ValidateRect", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ValidateRect(HWND__* p0, tagRECT* p1);
@@ -705,7 +706,7 @@ internal partial class Module1
     /// <summary>
     /// Needs a double-buffered pixel format. The back buffer contents afterwards are undefined.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "SwapBuffers", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int SwapBuffers(HDC__* p0);
@@ -714,7 +715,7 @@ internal partial class Module1
     /// p0 must be the same window that was passed to GetDC. Returns 1 when the context was
     /// released.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "ReleaseDC", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int ReleaseDC(HWND__* p0, HDC__* p1);
@@ -722,7 +723,7 @@ internal partial class Module1
     /// <summary>
     /// Each result must go back through ReleaseDC, passing the same window.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "GetDC", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe HDC__* GetDC(HWND__* p0);
@@ -730,7 +731,7 @@ internal partial class Module1
     /// <summary>
     /// Returns a pointer into p0 at the last p1, or null when none is found.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "_mbsrchr", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe byte* _mbsrchr(byte* p0, uint p1);
@@ -739,7 +740,7 @@ internal partial class Module1
     /// p2 is the number of entries in p3, at most 15. A flag in p1 marks the exception as
     /// noncontinuable.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "RaiseException", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void RaiseException(uint p0, uint p1, uint p2, uint* p3);
@@ -808,7 +809,7 @@ internal partial class Module1
     /// Returns the length of the leading run of characters found in p1. For "  ab" with " " it
     /// returns 2.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("shlwapi.dll", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "wcsspn", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint wcsspn(char* p0, char* p1);
@@ -817,7 +818,7 @@ internal partial class Module1
     /// Returns the length of the leading run of characters not found in p1. For "ab,c" with "," it
     /// returns 2.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("shlwapi.dll", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "wcscspn", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint wcscspn(char* p0, char* p1);
@@ -1029,7 +1030,7 @@ internal partial class Module1
     /// <summary>
     /// Release with DeleteArray.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "??_U@YAPAXI@Z", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* NewArray(uint p0);
@@ -1318,7 +1319,7 @@ internal partial class Module1
     /// <summary>
     /// Takes radians. glRotatef takes degrees, so 90 degrees must be passed here as about 1.5708.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "sin", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern double sin(double p0);
@@ -1326,12 +1327,12 @@ internal partial class Module1
     /// <summary>
     /// A negative base with a fractional exponent returns NaN.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "pow", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern double pow(double p0, double p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "fabs", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern double fabs(double p0);
@@ -1339,7 +1340,7 @@ internal partial class Module1
     /// <summary>
     /// Takes radians, as sin does.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "cos", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern double cos(double p0);
@@ -1347,7 +1348,7 @@ internal partial class Module1
     /// <summary>
     /// ThisCall default construction: p0 is the storage.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "??0exception@std@@QAE@XZ", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe std.exception* ConstructException(std.exception* p0);
@@ -1355,7 +1356,7 @@ internal partial class Module1
     /// <summary>
     /// Call once per constructed exception.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "??1exception@std@@UAE@XZ", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyException(std.exception* p0);
@@ -1363,7 +1364,7 @@ internal partial class Module1
     /// <summary>
     /// p1 points to the message pointer.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "??0exception@std@@QAE@ABQBD@Z", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe std.exception* ConstructException(std.exception* p0, sbyte** p1);
@@ -1522,7 +1523,7 @@ internal partial class Module1
     /// <summary>
     /// ThisCall: p0 is the storage for an empty object.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "??0?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QAE@XZ", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe StdBaseObject* ConstructString(StdBaseObject* p0);
@@ -1530,7 +1531,7 @@ internal partial class Module1
     /// <summary>
     /// ThisCall: p0 is the target, p1 is null-terminated text, and p0 is returned.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "??4?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QAEAAV01@PBD@Z", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe StdBaseObject* AssignString(StdBaseObject* p0, sbyte* p1);
@@ -1538,7 +1539,7 @@ internal partial class Module1
     /// <summary>
     /// Nonzero for NaN. A plain equality test cannot find NaN, because NaN is not equal to itself.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "_isnan", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern int _isnan(double p0);
@@ -1606,6 +1607,15 @@ internal partial class Module1
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int KillTimer(HWND__* p0, uint p1);
+
+    /// <summary>
+    /// p0 is the window handle as the view keeps it, a 32-bit word. Returns the timer id, or 0 on
+    /// failure.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetTimer", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    public static extern uint SetTimer(int p0, uint p1, uint p2, int p3);
 
     /// <summary>
     /// Captures mouse input for p0 and returns the window that held capture before.

@@ -20,6 +20,43 @@ namespace NordeTo
         {
         }
     }
+
+    /// <summary>
+    /// Points at 0, bounding sphere at 32, bounding box at 72, normals at 120 and facets at 136,
+    /// each vector 16 bytes with begin, end and capacity as 32-bit words at +4, +8 and +12.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 152)]
+    internal struct Mesh
+    {
+    }
+
+    /// <summary>
+    /// The normal in doubles 0-2 and the three points in doubles 3-11.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 96)]
+    internal struct Triangle
+    {
+    }
+
+    internal struct Box
+    {
+    }
+
+    internal struct Sphere
+    {
+    }
+
+    internal struct Matrix4D
+    {
+    }
+
+    internal struct Polygon
+    {
+    }
+
+    internal struct qe
+    {
+    }
 }
 
 /// <summary>
@@ -30,8 +67,154 @@ internal struct EdgeInfo
 {
     public static unsafe void CopyFrom(EdgeInfo* target, EdgeInfo* source)
     {
-        Module1.avc(target, source);
+        Module1.EdgeInfoCtor(target, source);
     }
+}
+
+/// <summary>
+/// The vector of 40-byte EdgeInfo records: begin, end and capacity as 32-bit words at +4, +8 and
+/// +12.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct EdgeInfoCollection
+{
+}
+
+/// <summary>
+/// The 48 bytes that STLFileIOCtor fills, up to the facet count at 44.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 48)]
+internal struct STLFileIO
+{
+}
+
+/// <summary>
+/// The 88-byte block that StlModelAnalysis allocates: the mesh's address at 0, area at 56, volume
+/// at 64 and the unmatched edge count at 76.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 88)]
+internal struct ModelAnalysis
+{
+}
+
+internal struct HWND__
+{
+}
+
+internal struct HDC__
+{
+}
+
+internal struct HBITMAP__
+{
+}
+
+internal struct HINSTANCE__
+{
+}
+
+internal struct HRSRC__
+{
+}
+
+internal struct HGLRC__
+{
+}
+
+internal struct HPALETTE__
+{
+}
+
+internal struct tagRECT
+{
+}
+
+internal struct tagPOINT
+{
+}
+
+internal struct tagVARIANT
+{
+}
+
+internal struct tagBITMAPINFO
+{
+}
+
+internal struct tagPIXELFORMATDESCRIPTOR
+{
+}
+
+internal struct _iobuf
+{
+}
+
+internal struct _SECURITY_ATTRIBUTES
+{
+}
+
+internal struct _RTL_CRITICAL_SECTION
+{
+}
+
+internal struct _OVERLAPPED
+{
+}
+
+internal struct _s__ThrowInfo
+{
+}
+
+internal struct _STARTUPINFOA
+{
+}
+
+internal struct _PROCESS_INFORMATION
+{
+}
+
+internal struct _GUID
+{
+}
+
+internal struct ProgressData
+{
+}
+
+internal struct CRect
+{
+}
+
+internal struct ChildWindow
+{
+}
+
+internal struct GLMaterialProperties
+{
+}
+
+internal struct GLTexture2D
+{
+}
+
+internal struct COpenGLView
+{
+}
+
+internal struct OpenGLScene
+{
+}
+
+internal struct OpenGLPlanarBoundary
+{
+}
+
+internal struct OpenGLPlanarBoundaryEntry
+{
+}
+
+internal struct XPSFileIO
+{
 }
 
 namespace std
@@ -40,8 +223,8 @@ namespace std
     {
         public static unsafe void CopyFrom(AssignableBlockA* target, AssignableBlockA* source)
         {
-            // Copying is delegated to byu rather than done field by field.
-            Module1.byu(target, source);
+            // Copying is delegated to AssignBlock rather than done field by field.
+            Module1.AssignBlock(target, source);
         }
     }
 
@@ -85,5 +268,154 @@ namespace std
         public static unsafe void CopyFrom(AssignableBlockG* target, AssignableBlockG* source)
         {
         }
+    }
+
+    internal struct StdBaseObject
+    {
+    }
+
+    internal struct exception
+    {
+    }
+
+    internal struct logic_error
+    {
+    }
+
+    internal struct _Iterator_base
+    {
+    }
+
+    internal struct py
+    {
+    }
+
+    internal struct qb
+    {
+    }
+
+    internal struct qc
+    {
+    }
+
+    internal struct qd
+    {
+    }
+
+    internal struct EntryListHeader
+    {
+    }
+
+    internal struct PlanarEntryList
+    {
+    }
+}
+
+namespace ATL
+{
+    internal struct CImage
+    {
+        internal struct CInitGDIPlus
+        {
+        }
+    }
+
+    internal struct CAtlBaseModule
+    {
+    }
+
+    internal struct CWindow
+    {
+    }
+
+    internal struct CWndProcThunk
+    {
+    }
+
+    internal struct PopupWindow
+    {
+    }
+
+    internal struct StringBase
+    {
+    }
+
+    internal struct StringValue
+    {
+    }
+
+    internal struct ThunkHolder
+    {
+    }
+
+    internal struct ToolWindow
+    {
+    }
+}
+
+namespace WTL
+{
+    internal struct BitmapHandleHolder
+    {
+    }
+
+    internal struct DcHandleHolder
+    {
+    }
+}
+
+namespace Gdiplus
+{
+    internal struct Status
+    {
+    }
+
+    internal struct EncoderParameters
+    {
+    }
+
+    internal struct GdiplusStartupInput
+    {
+    }
+
+    internal struct GdiplusStartupOutput
+    {
+    }
+
+    internal struct GpBitmap
+    {
+    }
+
+    internal struct GpImage
+    {
+    }
+
+    internal struct GpPath
+    {
+    }
+
+    internal struct GpStringFormat
+    {
+    }
+
+    internal struct ImageCodecInfo
+    {
+    }
+}
+
+namespace e
+{
+    internal struct Progress
+    {
+        internal struct State
+        {
+        }
+    }
+}
+
+namespace d
+{
+    internal struct pz
+    {
     }
 }
