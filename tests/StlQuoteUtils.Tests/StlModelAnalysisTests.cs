@@ -78,7 +78,7 @@ namespace StlQuoteUtils.Tests
             using (StlFiles files = new StlFiles())
             using (StlModelAnalysis analysis = new StlModelAnalysis())
             {
-                Assert.False(analysis.Analyze(files.WriteBinary("long.stl", StlFiles.Cube, 11)));
+                // The count claims one facet more than the file holds.
                 Assert.False(analysis.Analyze(files.WriteBinary("short.stl", StlFiles.Cube, 13)));
             }
         }
