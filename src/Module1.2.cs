@@ -809,14 +809,14 @@ unsafe partial class Module1
 
     internal unsafe static Mesh* MeshCtor(Mesh* mesh)
     {
-        // All three vectors start empty: zero begin, end and capacity.
+        // All 152 bytes start at zero, so the three vectors are empty and the box is at the
+        // origin; the sphere also sets its flag byte.
         int* words = (int*)mesh;
         for (int index = 0; index < 38; index++)
         {
             words[index] = 0;
         }
         SphereCtor(MeshBoundingSphere(mesh));
-        BoxCtor(MeshBoundingBox(mesh));
         return mesh;
     }
 
