@@ -447,6 +447,8 @@ partial class Module1
 
 	internal unsafe static void DisposeBoundary(OpenGLPlanarBoundary* boundary)
 	{
+		// The entry buffer at offset 8 comes from AllocateEntries.
+		delete((void*)(uint)*(int*)((nint)boundary + 8));
 		DestroyEntryList((std.PlanarEntryList*)((nint)boundary + 12));
 	}
 

@@ -181,14 +181,14 @@ internal partial class Module1
     internal static unsafe int GetRectWidth(CRect* rect)
     {
         // RECT fields sit at offsets 0, 4, 8 and 12 as left, top, right, bottom. This returns
-        // bottom minus top: top 10 and bottom 50 give 40.
-        return *(int*)((byte*)rect + 12) - *(int*)((byte*)rect + 4);
+        // right minus left: left 5 and right 25 give 20.
+        return *(int*)((byte*)rect + 8) - *(int*)rect;
     }
 
     internal static unsafe int GetRectHeight(CRect* rect)
     {
-        // Returns right minus left: left 5 and right 25 give 20.
-        return *(int*)((byte*)rect + 8) - *(int*)rect;
+        // Returns bottom minus top: top 10 and bottom 50 give 40.
+        return *(int*)((byte*)rect + 12) - *(int*)((byte*)rect + 4);
     }
 
     internal static unsafe void SetRectBounds(CRect* rect, int x1, int y1, int x2, int y2)

@@ -751,7 +751,7 @@ internal partial class Module1
     /// to 1 (far). p3 and p4 are 16-element column-major matrices, and p5 is the four-int viewport.
     /// Returns nonzero on success.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("opengl32.dll", EntryPoint = "gluUnProject", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("glu32.dll", EntryPoint = "gluUnProject", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int gluUnProject(double p0, double p1, double p2, double* p3, double* p4, int* p5, double* p6, double* p7, double* p8);
@@ -775,7 +775,7 @@ internal partial class Module1
     /// <summary>
     /// Reports an invalid parameter through the runtime's handler.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "_invalid_parameter_noinfo", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "_invalid_parameter_noinfo", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void _invalid_parameter_noinfo();
@@ -1180,7 +1180,7 @@ internal partial class Module1
     /// <summary>
     /// Any added space is zeroed. Release the block with free.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("msvcrt.dll", EntryPoint = "_recalloc", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "_recalloc", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _recalloc(void* p0, uint p1, uint p2);
@@ -1389,7 +1389,7 @@ internal partial class Module1
     /// handle, never by free. A negative height in the header gives top-down rows. Rows are padded
     /// to 4 bytes, as for GdipCreateBitmapFromScan0.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "CreateDIBSection", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "CreateDIBSection", CallingConvention = System.Runtime.InteropServices.CallingConvention.Winapi, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe HBITMAP__* CreateDIBSection(HDC__* p0, tagBITMAPINFO* p1, uint p2, void** p3, void* p4, uint p5);

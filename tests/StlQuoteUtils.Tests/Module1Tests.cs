@@ -32,6 +32,15 @@ namespace StlQuoteUtils.Tests
         }
 
         [Fact]
+        public void RectWidthAndHeightKeepTheirAxes()
+        {
+            // left 5, top 10, right 25, bottom 50
+            int* rect = stackalloc int[] { 5, 10, 25, 50 };
+            Assert.Equal(20, Module1.GetRectWidth((CRect*)rect));
+            Assert.Equal(40, Module1.GetRectHeight((CRect*)rect));
+        }
+
+        [Fact]
         public void WritesTheMeshInBothForms()
         {
             using (StlFiles files = new StlFiles())
