@@ -5,14 +5,9 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 using NordeTo;
+using std;
 
 using Vec3 = NordeTo.Vector3D;
-using PodVector = NordeTo.qe;
-using PointList = std.qb;
-using MeshVector = std.qc;
-using MeshIndexVector = std.qd;
-using MatrixValues = d.pz;
-using ErrorMessage = std.py;
 
 unsafe partial class Module1
 {

@@ -239,7 +239,7 @@ partial class Module1
 
 	internal unsafe static void DestroyEntryList(std.PlanarEntryList* list)
 	{
-		PodVectorDtor((NordeTo.qe*)list);
+		PodVectorDtor((NordeTo.PodVector*)list);
 	}
 
 	internal unsafe static void DrawBoundaryEdges(OpenGLPlanarBoundary* boundary)

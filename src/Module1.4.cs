@@ -346,7 +346,7 @@ internal partial class Module1
                 double* start = values + 3 + side * 3;
                 double* end = values + 3 + (side + 1) % 3 * 3;
                 EdgeInfoCtor(edge, (float)start[0], (float)start[1], (float)start[2], (float)end[0], (float)end[1], (float)end[2], (float)values[0], (float)values[1], (float)values[2]);
-                PodVectorAppend((NordeTo.qe*)edges, edge, 40);
+                PodVectorAppend((NordeTo.PodVector*)edges, edge, 40);
             }
         }
         EdgeInfoCollectionSort(edges);

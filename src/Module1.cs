@@ -13,25 +13,25 @@ internal partial class Module1
 
     /// <summary>
     /// Same fixed-address rule as ProgressCount. CurrentProgress, PreviousProgress, TargetProgress
-    /// and DefaultProgress all share the e.Progress.State type.
+    /// and DefaultProgress all share the Progress.State type.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static e.Progress.State CurrentProgress;
+    internal static Progress.State CurrentProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static bool IsRunning;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static e.Progress.State PreviousProgress;
+    internal static Progress.State PreviousProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int StepCount;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static e.Progress.State TargetProgress;
+    internal static Progress.State TargetProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static e.Progress.State DefaultProgress;
+    internal static Progress.State DefaultProgress;
 
     /// <summary>
     /// Fixed-address static like the counters above. Every user of Module1 shares one Settings

@@ -54,7 +54,18 @@ namespace NordeTo
     {
     }
 
-    internal struct qe
+    internal struct PodVector
+    {
+    }
+
+    internal struct MatrixValues
+    {
+    }
+}
+
+internal struct Progress
+{
+    internal struct State
     {
     }
 }
@@ -286,19 +297,19 @@ namespace std
     {
     }
 
-    internal struct py
+    internal struct ErrorMessage
     {
     }
 
-    internal struct qb
+    internal struct PointList
     {
     }
 
-    internal struct qc
+    internal struct MeshVector
     {
     }
 
-    internal struct qd
+    internal struct MeshIndexVector
     {
     }
 
@@ -399,23 +410,6 @@ namespace Gdiplus
     }
 
     internal struct ImageCodecInfo
-    {
-    }
-}
-
-namespace e
-{
-    internal struct Progress
-    {
-        internal struct State
-        {
-        }
-    }
-}
-
-namespace d
-{
-    internal struct pz
     {
     }
 }

@@ -16,7 +16,7 @@ namespace StlQuoteUtils.Tests
             foreach (float key in keys)
             {
                 Module1.EdgeInfoCtor(edge, key, 0, 0, 0, 0, 0, 0, 0, 1);
-                Module1.PodVectorAppend((NordeTo.qe*)edges, edge, 40);
+                Module1.PodVectorAppend((NordeTo.PodVector*)edges, edge, 40);
             }
             Assert.Equal(1, Module1.avg(edges, 2, 0, 3));
             Assert.Equal(2, Module1.avh(edges, 2, 0, 3));
