@@ -19,21 +19,21 @@ unsafe partial class Module1
     internal static void AllocConvBuffer(sbyte** ppBuff, int nLength, sbyte* pszFixedBuffer, int nFixedBufferLength)
     {
         // These are the standard HRESULT values for invalid argument and out of memory, passed to
-        // aoc.
+        // ThrowHResult.
         const int E_INVALIDARG = unchecked((int)0x80070057);
         const int E_OUTOFMEMORY = unchecked((int)0x8007000E);
 
         if (ppBuff == null)
         {
-            aoc(E_INVALIDARG);
+            ThrowHResult(E_INVALIDARG);
         }
         if (nLength < 0)
         {
-            aoc(E_INVALIDARG);
+            ThrowHResult(E_INVALIDARG);
         }
         if (pszFixedBuffer == null)
         {
-            aoc(E_INVALIDARG);
+            ThrowHResult(E_INVALIDARG);
         }
         sbyte* current = *ppBuff;
         // A pointer other than the fixed buffer is taken to be heap memory owned by this routine.
@@ -45,7 +45,7 @@ unsafe partial class Module1
                 sbyte* resized = (sbyte*)_recalloc(current, (uint)nLength, 1u);
                 if (resized == null)
                 {
-                    aoc(E_OUTOFMEMORY);
+                    ThrowHResult(E_OUTOFMEMORY);
                 }
                 *ppBuff = resized;
             }
@@ -66,14 +66,14 @@ unsafe partial class Module1
         // Catches a failed calloc; the fixed-buffer branches can never reach this.
         if (*ppBuff == null)
         {
-            aoc(E_OUTOFMEMORY);
+            ThrowHResult(E_OUTOFMEMORY);
         }
     }
 
     /// <summary>
     /// Raises a failed HRESULT as the exception that matches it.
     /// </summary>
-    internal static void aoc(int hr)
+    internal static void ThrowHResult(int hr)
     {
         Marshal.ThrowExceptionForHR(hr);
     }
@@ -87,10 +87,10 @@ unsafe partial class Module1
     internal unsafe static sbyte* LogicErrorWhat(std.logic_error* error)
     {
         // The message object is found at byte offset 12 inside logic_error.
-        return byt((ErrorMessage*)((byte*)error + 12));
+        return ErrorMessageText((ErrorMessage*)((byte*)error + 12));
     }
 
-    internal unsafe static sbyte* byt(ErrorMessage* message)
+    internal unsafe static sbyte* ErrorMessageText(ErrorMessage* message)
     {
         // The string keeps text shorter than 16 bytes in its buffer at 4, and the address of
         // longer text in the word at 4; the capacity at 24 tells which.
@@ -471,8 +471,8 @@ unsafe partial class Module1
     internal unsafe static double TriangleVolume(Triangle* triangle)
     {
         double* values = (double*)triangle;
-        // The dot product of the normal with the first point, times auw(triangle), divided by 3.
-        return auw(triangle) * (values[4] * values[1] + values[3] * values[0] + values[5] * values[2]) * 0.3333333333333333;
+        // The dot product of the normal with the first point, times the area, divided by 3.
+        return TriangleArea(triangle) * (values[4] * values[1] + values[3] * values[0] + values[5] * values[2]) * 0.3333333333333333;
     }
 
     /// <summary>
@@ -494,7 +494,7 @@ unsafe partial class Module1
         outCross[2] = ax * by - ay * bx;
     }
 
-    internal unsafe static double auw(Triangle* triangle)
+    internal unsafe static double TriangleArea(Triangle* triangle)
     {
         double* cross = stackalloc double[3];
         TriangleCross(triangle, cross);
@@ -507,7 +507,7 @@ unsafe partial class Module1
         // term is 0 and not NaN.
         double* normal = (double*)triangle;
         TriangleCross(triangle, normal);
-        double length = auw(triangle) * 2.0;
+        double length = TriangleArea(triangle) * 2.0;
         if (length > 0.0)
         {
             normal[0] = normal[0] / length;
@@ -541,11 +541,11 @@ unsafe partial class Module1
         values[0] = source[0];
         values[1] = source[1];
         values[2] = source[2];
-        // Copies the three leading doubles, then the point list at byte 24 through bbc.
-        bbc((PointList*)((byte*)polygon + 24), (PointList*)((byte*)inPolygon + 24));
+        // Copies the three leading doubles, then the point list at byte 24 through PointListAssign.
+        PointListAssign((PointList*)((byte*)polygon + 24), (PointList*)((byte*)inPolygon + 24));
     }
 
-    internal unsafe static void bbc(PointList* target, PointList* source)
+    internal unsafe static void PointListAssign(PointList* target, PointList* source)
     {
         // Both lists keep begin, end and capacity as 32-bit words at +4, +8 and +12. The points
         // are copied before the old storage is released, so a list copied onto itself keeps them.
@@ -624,21 +624,21 @@ unsafe partial class Module1
     {
         int begin = *(int*)((byte*)collection + 4);
         int count = begin == 0 ? 0 : (*(int*)((byte*)collection + 8) - begin) / 40;
-        return avg(collection, hashval, 0, count - 1);
+        return EdgeLowerBoundInRange(collection, hashval, 0, count - 1);
     }
 
     internal unsafe static int EdgeUpperBound(EdgeInfoCollection* collection, float hashval)
     {
         int begin = *(int*)((byte*)collection + 4);
         int count = begin == 0 ? 0 : (*(int*)((byte*)collection + 8) - begin) / 40;
-        return avh(collection, hashval, 0, count - 1);
+        return EdgeUpperBoundInRange(collection, hashval, 0, count - 1);
     }
 
     /// <summary>
     /// The first index in [lo, hi] of the sorted records whose key (float 9) is at least value,
     /// or hi when none is.
     /// </summary>
-    internal unsafe static int avg(EdgeInfoCollection* collection, float value, int lo, int hi)
+    internal unsafe static int EdgeLowerBoundInRange(EdgeInfoCollection* collection, float value, int lo, int hi)
     {
         int begin = *(int*)((byte*)collection + 4);
         while (lo < hi)
@@ -660,7 +660,7 @@ unsafe partial class Module1
     /// The last index in [lo, hi] of the sorted records whose key is at most value, or lo when
     /// none is.
     /// </summary>
-    internal unsafe static int avh(EdgeInfoCollection* collection, float value, int lo, int hi)
+    internal unsafe static int EdgeUpperBoundInRange(EdgeInfoCollection* collection, float value, int lo, int hi)
     {
         int begin = *(int*)((byte*)collection + 4);
         while (lo < hi)
@@ -726,7 +726,7 @@ unsafe partial class Module1
 
     /// <summary>
     /// Returns the first edge within tol of e0, or null. Candidates are first narrowed to those
-    /// whose stored sum (float 9) lies in [hash - tol, hash + tol] via avg/avh over the sorted
+    /// whose stored sum (float 9) lies in [hash - tol, hash + tol] by binary search over the sorted
     /// 40-byte records, then each is checked with EdgeInfoDistance. The collection must be sorted
     /// by that sum for the narrowing to hold.
     /// </summary>
@@ -739,14 +739,14 @@ unsafe partial class Module1
         int count = begin == 0 ? 0 : (*(int*)((byte*)collection + 8) - begin) / 40;
 
         // On an empty collection count - 1 is -1, so the bounds passed on are 0 and -1.
-        int first = avg(collection, (float)((double)hash - (double)tol), 0, count - 1);
+        int first = EdgeLowerBoundInRange(collection, (float)((double)hash - (double)tol), 0, count - 1);
         // The unsigned cast makes a negative index fail this check as well as one past the end.
         if ((uint)first >= (uint)count)
         {
             _invalid_parameter_noinfo();
         }
 
-        int last = avh(collection, (float)((double)hash + (double)tol), 0, count - 1);
+        int last = EdgeUpperBoundInRange(collection, (float)((double)hash + (double)tol), 0, count - 1);
         if ((uint)last >= (uint)count)
         {
             _invalid_parameter_noinfo();
@@ -870,7 +870,7 @@ unsafe partial class Module1
                                                      [MarshalAs(UnmanagedType.U1)] bool inCalculateNormals)
     {
         // Stores the mesh pointer as a 32-bit int; the byte at 4 is the flag STLFileIORead sets
-        // after awe succeeds.
+        // after STLFileIOReadBinary succeeds.
         byte* fields = (byte*)stlFile;
         *(int*)fields = (int)inMesh;
         *(sbyte*)(fields + 4) = 0;
@@ -893,13 +893,13 @@ unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool STLFileIORead(STLFileIO* stlFile, sbyte* inFileName)
     {
-        // awf is tried first; awe runs only if awf fails, and only awe's success sets the flag at
-        // byte 4.
-        if (awf(stlFile, inFileName))
+        // The ASCII reader is tried first; the binary one runs only if it fails, and only the
+        // binary reader's success sets the flag at byte 4.
+        if (STLFileIOReadAscii(stlFile, inFileName))
         {
             return true;
         }
-        bool result = awe(stlFile, inFileName);
+        bool result = STLFileIOReadBinary(stlFile, inFileName);
         if (result)
         {
             *((sbyte*)stlFile + 4) = 1;
@@ -913,11 +913,11 @@ unsafe partial class Module1
         bool result;
         if (inBinary)
         {
-            result = awh(stlFile, inFileName);
+            result = STLFileIOWriteBinary(stlFile, inFileName);
         }
         else
         {
-            result = awi(stlFile, inFileName);
+            result = STLFileIOWriteAscii(stlFile, inFileName);
         }
         return result;
     }
@@ -952,7 +952,7 @@ unsafe partial class Module1
     /// invariant culture. Anything else returns false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool awf(STLFileIO* stlFile, sbyte* inFileName)
+    internal unsafe static bool STLFileIOReadAscii(STLFileIO* stlFile, sbyte* inFileName)
     {
         string path = Marshal.PtrToStringAnsi((IntPtr)inFileName);
         if (!File.Exists(path))
@@ -998,7 +998,7 @@ unsafe partial class Module1
     /// 84 + 50 x count returns false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool awe(STLFileIO* stlFile, sbyte* inFileName)
+    internal unsafe static bool STLFileIOReadBinary(STLFileIO* stlFile, sbyte* inFileName)
     {
         string path = Marshal.PtrToStringAnsi((IntPtr)inFileName);
         if (!File.Exists(path))
@@ -1028,10 +1028,11 @@ unsafe partial class Module1
     }
 
     /// <summary>
-    /// Writes the mesh as binary STL in the form awe reads, with a zero header and attributes.
+    /// Writes the mesh as binary STL in the form STLFileIOReadBinary reads, with a zero header
+    /// and attributes.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool awh(STLFileIO* stlFile, sbyte* inFileName)
+    internal unsafe static bool STLFileIOWriteBinary(STLFileIO* stlFile, sbyte* inFileName)
     {
         Mesh* mesh = (Mesh*)*(int*)stlFile;
         int count = MeshFacetCount(mesh);
@@ -1055,10 +1056,10 @@ unsafe partial class Module1
     }
 
     /// <summary>
-    /// Writes the mesh as ASCII STL in the form awf reads.
+    /// Writes the mesh as ASCII STL in the form STLFileIOReadAscii reads.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool awi(STLFileIO* stlFile, sbyte* inFileName)
+    internal unsafe static bool STLFileIOWriteAscii(STLFileIO* stlFile, sbyte* inFileName)
     {
         Mesh* mesh = (Mesh*)*(int*)stlFile;
         int count = MeshFacetCount(mesh);

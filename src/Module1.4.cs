@@ -251,7 +251,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasFlag(STLFileIO* file)
+    internal static unsafe bool IsBinary(STLFileIO* file)
     {
         // Any nonzero byte at offset 4 counts as true.
         return *((byte*)file + 4) != 0;
@@ -270,7 +270,7 @@ internal partial class Module1
         return vertex;
     }
 
-    internal static unsafe ModelAnalysis* byd(ModelAnalysis* analysis)
+    internal static unsafe ModelAnalysis* ModelAnalysisCtor(ModelAnalysis* analysis)
     {
         // All 88 bytes start at zero: no mesh at 0, and no area, volume or unmatched edges.
         int* words = (int*)analysis;
@@ -281,7 +281,7 @@ internal partial class Module1
         return analysis;
     }
 
-    internal static unsafe void bys(std.StdBaseObject* analysis)
+    internal static unsafe void ModelAnalysisDtor(ModelAnalysis* analysis)
     {
         // Releases the mesh whose address the analysis keeps at 0.
         uint mesh = *(uint*)analysis;
@@ -299,13 +299,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int ModelAnalysisAnalyze(ModelAnalysis* analysis, sbyte* inFileName, [MarshalAs(UnmanagedType.U1)] bool inFindUnmatchedEdges)
     {
-        bys((std.StdBaseObject*)analysis);
-        byd(analysis);
+        ModelAnalysisDtor(analysis);
+        ModelAnalysisCtor(analysis);
         NordeTo.Mesh* mesh = MeshCtor((NordeTo.Mesh*)@new(152u));
         *(int*)analysis = (int)mesh;
         // The volume needs true normals, so they are calculated from the points.
         STLFileIO* stlFile = STLFileIOCtor((STLFileIO*)@new(48u), mesh, false, true);
-        int fileType = STLFileIORead(stlFile, inFileName) ? (HasFlag(stlFile) ? 2 : 1) : 0;
+        int fileType = STLFileIORead(stlFile, inFileName) ? (IsBinary(stlFile) ? 2 : 1) : 0;
         int count = fileType == 0 ? 0 : GetFacetCount(stlFile);
         STLFileIODtor(stlFile);
         delete((void*)stlFile);
@@ -315,7 +315,7 @@ internal partial class Module1
         for (int index = 0; index < count; index++)
         {
             MeshGetFacet(mesh, index, facet);
-            area = area + auw(facet);
+            area = area + TriangleArea(facet);
             volume = volume + TriangleVolume(facet);
         }
         *(double*)((byte*)analysis + 56) = area;
@@ -384,9 +384,9 @@ internal partial class Module1
 
     internal static unsafe void* DestroyAnalysis(ModelAnalysis* analysis, uint flags)
     {
-        bys((std.StdBaseObject*)analysis);
-        // Bit 0 of flags decides whether the memory is also freed. With it clear, only bys runs
-        // and the block stays allocated.
+        ModelAnalysisDtor(analysis);
+        // Bit 0 of flags decides whether the memory is also freed. With it clear, only the
+        // destructor runs and the block stays allocated.
         if ((flags & 1u) != 0u)
         {
             delete((void*)analysis);
@@ -396,7 +396,7 @@ internal partial class Module1
 
     internal static unsafe void ResetAnalysis(ModelAnalysis* analysis)
     {
-        // Runs bys without freeing, so the caller still owns the memory.
-        bys((std.StdBaseObject*)analysis);
+        // Runs ModelAnalysisDtor without freeing, so the caller still owns the memory.
+        ModelAnalysisDtor(analysis);
     }
 }

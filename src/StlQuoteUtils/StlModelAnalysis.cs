@@ -19,14 +19,14 @@ namespace StlQuoteUtils
 		{
 			fileType = 0;
 			fileSize = 0;
-			// Allocates 88 bytes. If byd throws, constructed stays false and the finally block
-			// deletes the block so it does not leak.
+			// Allocates 88 bytes. If ModelAnalysisCtor throws, constructed stays false and the
+			// finally block deletes the block so it does not leak.
 			ModelAnalysis* memory = (ModelAnalysis*)Module1.@new(88u);
 			bool constructed = false;
 			ModelAnalysis* created;
 			try
 			{
-				created = memory != null ? Module1.byd(memory) : null;
+				created = memory != null ? Module1.ModelAnalysisCtor(memory) : null;
 				constructed = true;
 			}
 			finally
@@ -46,9 +46,9 @@ namespace StlQuoteUtils
 			// no-ops.
 			if(null != temp)
 			{
-				// bys runs before delete, so the object is torn down before its memory is
+				// ModelAnalysisDtor runs before delete, so the object is torn down before its memory is
 				// released.
-				Module1.bys((std.StdBaseObject*)temp);
+				Module1.ModelAnalysisDtor(temp);
 				Module1.delete((void*)temp);
 				modelAnalyze = null;
 			}
@@ -127,7 +127,7 @@ namespace StlQuoteUtils
                 ModelAnalysis *temp = modelAnalyze;
                 if (null != temp)
                 {
-                    Module1.bys((std.StdBaseObject*)temp);
+                    Module1.ModelAnalysisDtor(temp);
                     Module1.delete((void*)temp);
                     modelAnalyze = null;
                 }

@@ -18,14 +18,14 @@ namespace StlQuoteUtils.Tests
                 Module1.EdgeInfoCtor(edge, key, 0, 0, 0, 0, 0, 0, 0, 1);
                 Module1.PodVectorAppend((NordeTo.PodVector*)edges, edge, 40);
             }
-            Assert.Equal(1, Module1.avg(edges, 2, 0, 3));
-            Assert.Equal(2, Module1.avh(edges, 2, 0, 3));
-            Assert.Equal(0, Module1.avg(edges, 0, 0, 3));
-            Assert.Equal(3, Module1.avg(edges, 4, 0, 3));
-            Assert.Equal(0, Module1.avh(edges, 0, 0, 3));
-            Assert.Equal(3, Module1.avh(edges, 4, 0, 3));
-            Assert.Equal(1, Module1.avg(edges, 0, 1, 2));
-            Assert.Equal(2, Module1.avh(edges, 4, 1, 2));
+            Assert.Equal(1, Module1.EdgeLowerBoundInRange(edges, 2, 0, 3));
+            Assert.Equal(2, Module1.EdgeUpperBoundInRange(edges, 2, 0, 3));
+            Assert.Equal(0, Module1.EdgeLowerBoundInRange(edges, 0, 0, 3));
+            Assert.Equal(3, Module1.EdgeLowerBoundInRange(edges, 4, 0, 3));
+            Assert.Equal(0, Module1.EdgeUpperBoundInRange(edges, 0, 0, 3));
+            Assert.Equal(3, Module1.EdgeUpperBoundInRange(edges, 4, 0, 3));
+            Assert.Equal(1, Module1.EdgeLowerBoundInRange(edges, 0, 1, 2));
+            Assert.Equal(2, Module1.EdgeUpperBoundInRange(edges, 4, 1, 2));
             Module1.EdgeInfoCollectionDtor(edges);
             Module1.delete(edges);
             Module1.delete(edge);
