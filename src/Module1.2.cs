@@ -99,12 +99,12 @@ unsafe partial class Module1
 
     internal unsafe static float fabsf(float _X)
     {
-        return (float)Math.Abs(_X);
+        return Math.Abs(_X);
     }
 
     internal unsafe static float fabs(float _X)
     {
-        return (float)Math.Abs(_X);
+        return Math.Abs(_X);
     }
 
     internal unsafe static Matrix4D* Matrix4DCtor(Matrix4D* matrix)
@@ -617,7 +617,7 @@ unsafe partial class Module1
     internal unsafe static bool EdgeInfoLess(EdgeInfo* edge, EdgeInfo* other)
     {
         // Orders edges by the endpoint sum only; the normal is ignored.
-        return (double)*((float*)edge + 9) < (double)*((float*)other + 9);
+        return *((float*)edge + 9) < *((float*)other + 9);
     }
 
     internal unsafe static int EdgeLowerBound(EdgeInfoCollection* collection, float hashval)

@@ -140,14 +140,12 @@ partial class Module1
 	/// </summary>
 	internal unsafe static double ComputePrimaryHash(OpenGLPlanarBoundary* boundary, OpenGLPlanarBoundaryEntry* p)
 	{
-		double result = *(float*)((nint)p + 4) * 2614d + *(float*)p * 3191d + *(float*)((nint)p + 8) * 1415d + *(float*)((nint)p + 12) * 3141d + *(float*)((nint)p + 16) * 5192d + *(float*)((nint)p + 20) * 6926d;
-		return result;
+		return *(float*)((nint)p + 4) * 2614d + *(float*)p * 3191d + *(float*)((nint)p + 8) * 1415d + *(float*)((nint)p + 12) * 3141d + *(float*)((nint)p + 16) * 5192d + *(float*)((nint)p + 20) * 6926d;
 	}
 
 	internal unsafe static double ComputeSecondaryHash(OpenGLPlanarBoundary* boundary, OpenGLPlanarBoundaryEntry* p)
 	{
-		double result = *(float*)((nint)p + 4) * 5192d + *(float*)p * 3141d + *(float*)((nint)p + 8) * 6926d + *(float*)((nint)p + 12) * 3191d + *(float*)((nint)p + 16) * 2614d + *(float*)((nint)p + 20) * 1415d;
-		return result;
+		return *(float*)((nint)p + 4) * 5192d + *(float*)p * 3141d + *(float*)((nint)p + 8) * 6926d + *(float*)((nint)p + 12) * 3191d + *(float*)((nint)p + 16) * 2614d + *(float*)((nint)p + 20) * 1415d;
 	}
 
 	/// <summary>

@@ -246,8 +246,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEdgeBelow(EdgeInfo* first, EdgeInfo* second)
     {
-        // Compares the floats at offset 36 after widening them to double. Equal values give false.
-        return (double)(*(float*)((byte*)first + 36)) < (double)(*(float*)((byte*)second + 36));
+        // Compares the floats at offset 36. Equal values give false.
+        return *(float*)((byte*)first + 36) < *(float*)((byte*)second + 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

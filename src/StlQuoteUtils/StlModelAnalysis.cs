@@ -33,7 +33,7 @@ namespace StlQuoteUtils
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)memory);
+					Module1.delete(memory);
 				}
 			}
 			modelAnalyze = created;
@@ -49,7 +49,7 @@ namespace StlQuoteUtils
 				// ModelAnalysisDtor runs before delete, so the object is torn down before its memory is
 				// released.
 				Module1.ModelAnalysisDtor(temp);
-				Module1.delete((void*)temp);
+				Module1.delete(temp);
 				modelAnalyze = null;
 			}
 			
@@ -83,12 +83,10 @@ namespace StlQuoteUtils
 		{
 			get
 			{
-				float ret = 0;
 				unsafe
 				{
-					ret = (float)Module1.GetArea(modelAnalyze);
+					return (float)Module1.GetArea(modelAnalyze);
 				}
-				return ret;
 			}
 		}
 
@@ -96,12 +94,10 @@ namespace StlQuoteUtils
 		{
 			get
 			{
-				float ret = 0;
 				unsafe
 				{
-					ret = (float)Module1.GetVolume(modelAnalyze);
+					return (float)Module1.GetVolume(modelAnalyze);
 				}
-				return ret;
 			}
 		}
 
@@ -109,12 +105,10 @@ namespace StlQuoteUtils
 		{
 			get
 			{
-				int ret = 0;
 				unsafe
 				{
-					ret = (int)Module1.GetUnmatchedEdges(modelAnalyze);
+					return (int)Module1.GetUnmatchedEdges(modelAnalyze);
 				}
-				return ret;
 			}
 		}
 
@@ -128,7 +122,7 @@ namespace StlQuoteUtils
                 if (null != temp)
                 {
                     Module1.ModelAnalysisDtor(temp);
-                    Module1.delete((void*)temp);
+                    Module1.delete(temp);
                     modelAnalyze = null;
                 }
             }
